@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class DiskManager : MonoBehaviour
+{
+    GameObject[] spawnliste;
+    GameObject[] disks;
+    public GameObject[] originle;
+
+    // Use this for initialization
+    void Start()
+    {
+        // The tag string must match the project tag exactly as spelled.
+        spawnliste = GameObject.FindGameObjectsWithTag("DiskSapwn");
+
+        // One slot, so one disk is placed. originle needs at least as many entries as disks.
+        disks = new GameObject[1];
+
+        for (int i = 0; i < disks.Length; i++)
+        {
+            int spawnint = Random.Range(0, spawnliste.Length - 1);
+
+            while (spawnliste[spawnint] == null)
+                spawnint = Random.Range(0, spawnliste.Length - 1);
+
+            GameObject spawncont = spawnliste[spawnint];
+
+            disks[i] = Instantiate(originle[i], spawncont.gameObject.transform.position, spawncont.gameObject.transform.rotation) as GameObject;
+            // A used spawn is nulled so the retry loop above skips it on later passes.
+            spawnliste[spawnint] = null;
+
+            // Adds one DiskPickup to this manager object per disk placed.
+            gameObject.AddComponent<DiskPickup>();
+        }
+    }
+
+}
