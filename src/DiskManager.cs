@@ -17,10 +17,10 @@ public class DiskManager : MonoBehaviour
 
         for (int i = 0; i < disks.Length; i++)
         {
-            int spawnint = Random.Range(0, spawnliste.Length - 1);
+            int spawnint = Random.Range(0, spawnliste.Length);
 
             while (spawnliste[spawnint] == null)
-                spawnint = Random.Range(0, spawnliste.Length - 1);
+                spawnint = Random.Range(0, spawnliste.Length);
 
             GameObject spawncont = spawnliste[spawnint];
 
