@@ -31,7 +31,7 @@ namespace UnityEngine
         {
             Time.deltaTime = seconds * Time.timeScale;
             clock += Time.deltaTime;
-            var behaviours = GameObject.all.Where(g => g.activeSelf).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+            var behaviours = GameObject.active.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
             var fresh = behaviours.Where(started.Add).ToList();
             foreach (var method in new[] { "Awake", "Start" })
                 fresh.ForEach(b => Call(b, method));

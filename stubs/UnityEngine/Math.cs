@@ -89,7 +89,7 @@ namespace UnityEngine
         static bool Cast(Ray ray, float maxDistance, out RaycastHit hit)
         {
             hit = default;
-            foreach (var c in GameObject.all.Where(g => g.activeSelf).SelectMany(g => g.components.OfType<Collider>()))
+            foreach (var c in GameObject.active.SelectMany(g => g.components.OfType<Collider>()))
             {
                 var o = ray.origin - c.transform.position;
                 float b = o.x * ray.direction.x + o.y * ray.direction.y + o.z * ray.direction.z;

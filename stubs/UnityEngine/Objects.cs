@@ -43,6 +43,8 @@ namespace UnityEngine
     public class GameObject : Object
     {
         internal static List<GameObject> all = new List<GameObject>();
+        /// <summary>Only active objects run, are found by tag and are hit by rays.</summary>
+        internal static IEnumerable<GameObject> active => all.Where(g => g.activeSelf);
         internal List<Component> components = new List<Component>();
         bool? shown;
         public string tag = "Untagged";
@@ -81,7 +83,7 @@ namespace UnityEngine
 
         public static GameObject FindGameObjectWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
 
-        public static GameObject[] FindGameObjectsWithTag(string tag) => all.Where(g => g.activeSelf && g.tag == tag).ToArray();
+        public static GameObject[] FindGameObjectsWithTag(string tag) => active.Where(g => g.tag == tag).ToArray();
 
         /// <summary>Calls the method on each behaviour of this object; a host reports a trigger contact with it.</summary>
         public void SendMessage(string methodName, object value)
