@@ -304,6 +304,8 @@ public class JobTests
         Thing("wall", "wall", -10);
         Frames(5);
         Assert.Equal(-20, hunter.transform.position.z);
+        hunter.target = null;
+        Frames(1);
     }
 
     [Fact]
