@@ -25,10 +25,8 @@ public class ai : MonoBehaviour
 	/// </summary>
 	void LateUpdate () {
 		RaycastHit castout;
-		if (!target)
-			return;
 		
-		if (Physics.Linecast (target.transform.position, transform.position, out castout)) {
+		if (target && Physics.Linecast (target.transform.position, transform.position, out castout)) {
 			
 			if (castout.collider.gameObject.tag=="wall") {
 				
