@@ -15,9 +15,9 @@ public class InputHandler : MonoBehaviour
         if (Input.GetMouseButton(0))
         {
             // RaycastHit info retrieved during cast.
-            Ray m_ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+            Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             RaycastHit hit;
-            if (Physics.Raycast(m_ray.origin, m_ray.direction, out hit))
+            if (Physics.Raycast(ray.origin, ray.direction, out hit))
             {
                 Door door = hit.transform.GetComponent<Door>();
                 if (door)
