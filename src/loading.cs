@@ -32,7 +32,7 @@ public class loading : MonoBehaviour
         }
 
         // The int cast truncates, so 99.9 shows as 99%.
-        loadingtext.text = string.Empty + (int)loadingbar + "%";
+        loadingtext.text = (int)loadingbar + "%";
 
     }
 
