@@ -17,16 +17,16 @@ public class DiskManager : MonoBehaviour
 
         for (int i = 0; i < disks.Length; i++)
         {
-            int spawnint = Random.Range(0, spawnliste.Length);
+            int spawnIndex = Random.Range(0, spawnliste.Length);
 
-            while (spawnliste[spawnint] == null)
-                spawnint = Random.Range(0, spawnliste.Length);
+            while (spawnliste[spawnIndex] == null)
+                spawnIndex = Random.Range(0, spawnliste.Length);
 
-            GameObject spawncont = spawnliste[spawnint];
+            GameObject spawnPoint = spawnliste[spawnIndex];
 
-            disks[i] = Instantiate(originle[i], spawncont.gameObject.transform.position, spawncont.gameObject.transform.rotation) as GameObject;
+            disks[i] = Instantiate(originle[i], spawnPoint.transform.position, spawnPoint.transform.rotation) as GameObject;
             // A used spawn is nulled so the retry loop above skips it on later passes.
-            spawnliste[spawnint] = null;
+            spawnliste[spawnIndex] = null;
 
             // Adds one DiskPickup to this manager object per disk placed.
             gameObject.AddComponent<DiskPickup>();
